@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using torneTec.SystemDesk.Entities.AUTOSAR403.DataDictionary;
 
 namespace torneTec.SystemDesk.Entities.AUTOSAR403.CommonStructure.ImplementationDataTypes
 {

@@ -1,7 +1,6 @@
 namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components {
     using torneTec.SystemDesk.Entities.AUTOSAR403.GenericStructure.GeneralTemplateClasses;
     using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface;
-    using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface.Elements;
     using torneTec.SystemDesk.Entities.EntityFoundation.Core;
     using torneTec.SystemDesk.Entities.EntityFoundation.Navigation;
     using torneTec.SystemDesk.DomainExtensions.SoftwareSystems.Messages;

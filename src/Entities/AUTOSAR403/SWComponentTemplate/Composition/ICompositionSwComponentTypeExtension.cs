@@ -6,7 +6,6 @@ using torneTec.SystemDesk.DomainExtensions.SoftwareSystems.Messages.Exceptions;
 using torneTec.SystemDesk.Entities.AUTOSAR403.GenericStructure.GeneralTemplateClasses;
 using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components;
 using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface;
-using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface.PortInterfaceDefinition;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using CompositionSubTypes = torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.CompositionSwComponentTypeSubtypes;
 using DelegationSubtypes = torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.DelegationSwConnectorSubtypes;
@@ -33,9 +32,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewApplicationSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The new type is created in the owning package, so the package check runs first. The
-			// Components check is combined only when that result converts to false.
+			// Components check is combined only when that result converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewApplicationSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -72,9 +71,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewParameterSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewParameterSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -109,9 +108,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewCompositionSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewCompositionSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -146,9 +145,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewSensorActuatorSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewSensorActuatorSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -183,9 +182,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewNvBlockSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewNvBlockSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -222,7 +221,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 			// Despite the name without "New", this checks creating a new type in the owning
 			// package, followed by the Components check.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewEcuAbstractionSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -257,9 +256,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewServiceProxySwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewServiceProxySwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -294,9 +293,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewServiceSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewServiceSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -331,9 +330,9 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewComplexDeviceDriverSwComponentType(this ICompositionSwComponentType element)
 		{
 			// The package check runs first. The Components check is combined only when its result
-			// converts to false.
+			// converts to true.
 			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewComplexDeviceDriverSwComponentType();
-			if (!result)
+			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
 		}
@@ -433,10 +432,10 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		public static ElementCheckResult CheckAddNewConnection(this ICompositionSwComponentType element,
 			IPortPrototype port, ISwComponentPrototype component)
 		{
-			// The component is checked only when the composition's result converts to false. Both
+			// The component is checked only when the composition's result converts to true. Both
 			// results are then combined with the & operator.
 			ElementCheckResult result = element.CheckIsWriteable();
-			if (!result)
+			if (result)
 				result = result & component.CheckIsWriteable();
 			return result;
 		}
@@ -486,18 +485,18 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 			// collection, in that order.
 			ElementCheckResult result =
 				element.CheckIsWriteable();
-			// Each further check is combined only while the accumulated result converts to false
+			// Each further check is combined only while the accumulated result converts to true
 			// under ElementCheckResult's own conversion.
-			if (!result)
+			if (result)
 				result = result &
 					fromComponent.CheckIsWriteable();
-			if (!result)
+			if (result)
 				result = result &
 					toComponent.CheckIsWriteable();
 
 			// This checks that an assembly connector can be added, because
 			// AddNewAssemblyConnection creates one in Connectors.
-			if (!result)
+			if (result)
 				result = result &
 					element.Connectors.CheckAddNewAssemblySwConnector();
 

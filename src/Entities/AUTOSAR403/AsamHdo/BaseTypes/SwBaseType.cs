@@ -1,0 +1,18 @@
+using torneTec.SystemDesk.Entities.AUTOSAR403.GenericStructure.GeneralTemplateClasses;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+
+namespace torneTec.SystemDesk.Entities.AUTOSAR403.AsamHdo.BaseTypes
+{
+  /// <summary>
+  /// A base type.
+  /// </summary>
+  public class SwBaseType : ARObject, ISwBaseType
+  {
+    public SwBaseType()
+    {
+      BaseTypeEncoding = new ValueHolder<string>(this);
+    }
+
+    public ValueHolder<string> BaseTypeEncoding { get; }
+  }
+}

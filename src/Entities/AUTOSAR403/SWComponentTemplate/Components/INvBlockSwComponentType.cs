@@ -1,0 +1,9 @@
+namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
+{
+    /// <summary>
+    /// An NvBlock software component type.
+    /// </summary>
+    public interface INvBlockSwComponentType : ISwComponentType
+    {
+    }
+}

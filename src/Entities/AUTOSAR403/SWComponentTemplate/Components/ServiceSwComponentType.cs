@@ -1,0 +1,9 @@
+namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
+{
+    /// <summary>
+    /// A service software component type.
+    /// </summary>
+    public class ServiceSwComponentType : SwComponentType, IServiceSwComponentType
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using torneTec.SystemDesk.Entities.AUTOSAR403.GenericStructure.GeneralTemplateClasses;
+using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components;
+using torneTec.SystemDesk.Entities.EntityFoundation.Core;
+
+namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Composition
+{
+	/// <summary>
+	/// A required port of a component prototype inside a composition.
+	/// </summary>
+	public interface IRPortInCompositionInstanceRef : IARObject
+	{
+		ValueHolder<ISwComponentPrototype> ContextComponentRef { get; }
+
+		ValueHolder<IRPortPrototype> TargetRPortRef { get; }
+	}
+}

@@ -1,0 +1,11 @@
+using torneTec.SystemDesk.Entities.AUTOSAR403.GenericStructure.GeneralTemplateClasses;
+
+namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface
+{
+    /// <summary>
+    /// A trigger interface.
+    /// </summary>
+    public class TriggerInterface : Referrable, ITriggerInterface
+    {
+    }
+}
