@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Tests
     public class FoundationTests
     {
         [Fact]
-        public void FailedCheckReportsItsTextLazilyAndAndKeepsBothFailures()
+        public void FailedCheckReportsItsTextLazilyAndKeepsTheFailuresOfBothSides()
         {
             int built = 0;
             ElementCheckResult port = new ElementCheckResult(
