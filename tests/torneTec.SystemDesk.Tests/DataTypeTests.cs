@@ -151,6 +151,10 @@ namespace torneTec.SystemDesk.Tests
             Assert.True(value.IsSimpleType());
             Assert.True(reference.IsSimpleType());
             Assert.False(Implementation("STRUCTURE").IsSimpleType());
+
+            Refer(value, reference);
+            value.Category.Set("TYPE_REFERENCE");
+            Assert.False(reference.IsSimpleType());
         }
 
         private static ApplicationRecordElement RecordElement(ApplicationRecordDataType record, IApplicationDataType type)
@@ -195,11 +199,11 @@ namespace torneTec.SystemDesk.Tests
             ElementCheckResult result = method.TrySetOptions("a;;b");
             Assert.False(result);
             Assert.Equal("'' is not a valid identifier.", result.MessageText);
-            Assert.Equal(new[] { "a" }, method.Options);
+            Assert.Equal(new[] { "CODE", "FAST" }, method.Options);
 
             method.IsReadOnly = true;
-            Assert.False(method.TrySetOptions("CODE"));
-            Assert.Empty(method.Options);
+            Assert.False(method.TrySetOptions(""));
+            Assert.Equal(new[] { "CODE", "FAST" }, method.Options);
         }
 
         [Fact]

@@ -115,6 +115,7 @@ namespace torneTec.SystemDesk.Tests
 
             parameterProvided.SetNewParameterInterface();
             Assert.Equal(swc, parameterProvided.CheckSetNewTriggerInterface().MessageText);
+            Assert.Equal(swc, parameterRequired.CheckSetNewTriggerInterface(package.Elements.AddNewTriggerInterface()).MessageText);
         }
 
         [Fact]

@@ -21,8 +21,16 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.DataDictionary
 
     public static ElementCheckResult TrySetOptions(this ISwAddrMethod swAddrMethod, string options)
     {
-      // Existing options are cleared first, so a failed option leaves only the options before it.
-      // Null, empty or whitespace input leaves an empty list.
+      // Checked before anything is cleared, so a read-only method keeps its options.
+      ElementCheckResult writeCheck = swAddrMethod.CheckIsWriteable();
+      if (writeCheck == false)
+      {
+        return writeCheck;
+      }
+
+      // Existing options are cleared first and put back when an option is rejected, so a failed
+      // call leaves the options as they were. Null, empty or whitespace input leaves an empty list.
+      string[] previous = swAddrMethod.Options.ToArray();
       swAddrMethod.Options.Clear();
       if (!string.IsNullOrWhiteSpace(options))
       {
@@ -35,6 +43,12 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.DataDictionary
           ElementCheckResult result = swAddrMethod.Options.CheckAdd(option);
           if (!result)
           {
+            swAddrMethod.Options.Clear();
+            foreach (string kept in previous)
+            {
+              swAddrMethod.Options.Add(kept);
+            }
+
             return result;
           }
 

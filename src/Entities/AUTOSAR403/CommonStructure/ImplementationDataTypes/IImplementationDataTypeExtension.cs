@@ -156,11 +156,10 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.CommonStructure.Implementation
       }
 
       // A type is simple when it is VALUE, or TYPE_REFERENCE to a simple type through any number
-      // of steps. A cycle in the references would recurse without end, so IsCircularDefined should
-      // be checked first.
+      // of steps. A type on a cycle of references never reaches a VALUE, so it is not simple.
       return dataType.Category.Value == "VALUE" ||
         (dataType.Category.Value == "TYPE_REFERENCE" && dataType.TypeReference != null &&
-         dataType.TypeReference.IsSimpleType());
+         !dataType.IsCircularDefined() && dataType.TypeReference.IsSimpleType());
     }
   }
 }

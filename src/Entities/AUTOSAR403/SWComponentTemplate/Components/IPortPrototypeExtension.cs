@@ -364,8 +364,14 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         /// <returns>The ElementCheckResult</returns>
         public static ElementCheckResult CheckSetNewTriggerInterface(this IPortPrototype port, IPortInterface element)
         {
-            // The given-interface variant has no component-kind rule; only writeability and the
-            // reference's own check apply.
+            // Parameter components cannot take a trigger interface on either port direction.
+            if (port.Owner is IParameterSwComponentType)
+            {
+                return new ElementCheckResult(
+                    () => new IncompatibleInterfaceTypeForSwc(),
+                    () => new IncompatibleInterfaceTypeForSwcException());
+            }
+
             return port.CheckSetInterfaceTref(element);
         }
 
