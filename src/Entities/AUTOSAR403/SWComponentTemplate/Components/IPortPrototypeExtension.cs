@@ -38,8 +38,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         /// <summary>
         /// Checks writeability first and only then asks the reference whether it accepts the
         /// interface. A port that is neither provided nor required keeps the writeability result
-        /// unchanged. The interface is cast to the reference's target type, so the caller must pass
-        /// an interface kind that the reference accepts; null passes through the cast.
+        /// unchanged.
         /// </summary>
         internal static ElementCheckResult CheckSetInterfaceTref(this IPortPrototype port, IPortInterface iface)
         {
@@ -48,11 +47,11 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
             {
                 if (port is IPPortPrototype)
                 {
-                    result = ((IPPortPrototype)port).ProvidedInterfaceTref.CheckSet((PPortPrototypeSubtypes.IProvidedInterfaceTref)iface);
+                    result = ((IPPortPrototype)port).ProvidedInterfaceTref.CheckSet(iface);
                 }
                 else if (port is IRPortPrototype)
                 {
-                    result = ((IRPortPrototype)port).RequiredInterfaceTref.CheckSet((RPortPrototypeSubtypes.IRequiredInterfaceTref)iface);
+                    result = ((IRPortPrototype)port).RequiredInterfaceTref.CheckSet(iface);
                 }
             }
 
@@ -379,19 +378,18 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
 
         /// <summary>
         /// Writes the reference without running any checks, so callers are expected to run the
-        /// matching CheckSet method first. The cast requires an interface kind that the reference
-        /// accepts. A port that is neither provided nor required is left unchanged, yet the
-        /// interface is still returned.
+        /// matching CheckSet method first. A port that is neither provided nor required is left
+        /// unchanged, yet the interface is still returned.
         /// </summary>
         internal static IPortInterface SetInterfaceTref(this IPortPrototype port, IPortInterface iface)
         {
             if (port is IPPortPrototype)
             {
-                ((IPPortPrototype)port).ProvidedInterfaceTref.Set((PPortPrototypeSubtypes.IProvidedInterfaceTref)iface);
+                ((IPPortPrototype)port).ProvidedInterfaceTref.Set(iface);
             }
             else if (port is IRPortPrototype)
             {
-                ((IRPortPrototype)port).RequiredInterfaceTref.Set((RPortPrototypeSubtypes.IRequiredInterfaceTref)iface);
+                ((IRPortPrototype)port).RequiredInterfaceTref.Set(iface);
             }
 
             return iface;
@@ -408,7 +406,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         {
             // The new interface is created in the port's owning package before it is attached. If
             // attaching fails, the interface stays in that package.
-            return port.SetNewSenderReceiverInterface((IPortInterface)port.OwningPackage.Elements.AddNewSenderReceiverInterface());
+            return port.SetNewSenderReceiverInterface(port.OwningPackage.Elements.AddNewSenderReceiverInterface());
         }
 
         /// <summary>
@@ -432,7 +430,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         public static IPortInterface SetNewClientServerInterface(this IPortPrototype port)
         {
             // The new interface is created in the port's owning package before it is attached.
-            return port.SetNewClientServerInterface((IPortInterface)port.OwningPackage.Elements.AddNewClientServerInterface());
+            return port.SetNewClientServerInterface(port.OwningPackage.Elements.AddNewClientServerInterface());
         }
 
         /// <summary>
@@ -455,7 +453,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         {
             // Mode sender-receiver here means a mode switch interface; it is created in the port's
             // owning package.
-            return port.SetNewModeSenderReceiverInterface((IPortInterface)port.OwningPackage.Elements.AddNewModeSwitchInterface());
+            return port.SetNewModeSenderReceiverInterface(port.OwningPackage.Elements.AddNewModeSwitchInterface());
         }
 
         /// <summary>
@@ -477,7 +475,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         public static IPortInterface SetNewParameterInterface(this IPortPrototype port)
         {
             // The new interface is created in the port's owning package before it is attached.
-            return port.SetNewParameterInterface((IPortInterface)port.OwningPackage.Elements.AddNewParameterInterface());
+            return port.SetNewParameterInterface(port.OwningPackage.Elements.AddNewParameterInterface());
         }
 
         /// <summary>
@@ -499,7 +497,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         public static IPortInterface SetNewNvDataInterface(this IPortPrototype port)
         {
             // The new interface is created in the port's owning package before it is attached.
-            return port.SetNewNvDataInterface((IPortInterface)port.OwningPackage.Elements.AddNewNvDataInterface());
+            return port.SetNewNvDataInterface(port.OwningPackage.Elements.AddNewNvDataInterface());
         }
 
         /// <summary>
@@ -521,7 +519,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components
         public static IPortInterface SetNewTriggerInterface(this IPortPrototype port)
         {
             // The new interface is created in the port's owning package before it is attached.
-            return port.SetNewTriggerInterface((IPortInterface)port.OwningPackage.Elements.AddNewTriggerInterface());
+            return port.SetNewTriggerInterface(port.OwningPackage.Elements.AddNewTriggerInterface());
         }
 
         /// <summary>

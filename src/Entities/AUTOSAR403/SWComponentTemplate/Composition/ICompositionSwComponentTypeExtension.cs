@@ -8,7 +8,6 @@ using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components;
 using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.PortInterface;
 using torneTec.SystemDesk.Entities.EntityFoundation.Core;
 using CompositionSubTypes = torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.CompositionSwComponentTypeSubtypes;
-using DelegationSubtypes = torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.DelegationSwConnectorSubtypes;
 using torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.CompositionSwComponentTypeSubtypes;
 
 namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Composition
@@ -33,7 +32,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The new type is created in the owning package, so the package check runs first. The
 			// Components check is combined only when that result converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewApplicationSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewApplicationSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -72,7 +71,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewParameterSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewParameterSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -109,7 +108,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewCompositionSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewCompositionSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -146,7 +145,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewSensorActuatorSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewSensorActuatorSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -183,7 +182,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewNvBlockSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewNvBlockSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -220,7 +219,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// Despite the name without "New", this checks creating a new type in the owning
 			// package, followed by the Components check.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewEcuAbstractionSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewEcuAbstractionSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -257,7 +256,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewServiceProxySwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewServiceProxySwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -294,7 +293,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewServiceSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewServiceSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -331,7 +330,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The package check runs first. The Components check is combined only when its result
 			// converts to true.
-			ElementCheckResult result = ((IARObject)element).OwningPackage.Elements.CheckAddNewComplexDeviceDriverSwComponentType();
+			ElementCheckResult result = element.OwningPackage.Elements.CheckAddNewComplexDeviceDriverSwComponentType();
 			if (result)
 				result = result & element.Components.CheckAddNew();
 			return result;
@@ -665,7 +664,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created in the owning package before delegating. If adding the prototype
 			// fails, the new type stays in the package and null is returned.
-			ISensorActuatorSwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewSensorActuatorSwComponentType();
+			ISensorActuatorSwComponentType newInstance = element.OwningPackage.Elements.AddNewSensorActuatorSwComponentType();
 			return AddSensorActuatorSwComponentType(element, newInstance);
 		}
 		#endregion
@@ -696,7 +695,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created first. It remains in the package even when the delegated add
 			// returns null.
-			INvBlockSwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewNvBlockSwComponentType();
+			INvBlockSwComponentType newInstance = element.OwningPackage.Elements.AddNewNvBlockSwComponentType();
 			return AddNvBlockSwComponentType(element, newInstance);
 		}
 		#endregion
@@ -713,7 +712,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created first. It remains in the package even when the delegated add
 			// returns null.
-			IEcuAbstractionSwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewEcuAbstractionSwComponentType();
+			IEcuAbstractionSwComponentType newInstance = element.OwningPackage.Elements.AddNewEcuAbstractionSwComponentType();
 			return AddEcuAbstractionSwComponentType(element, newInstance);
 		}
 		#endregion
@@ -744,7 +743,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created first. It remains in the package even when the delegated add
 			// returns null.
-			IServiceProxySwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewServiceProxySwComponentType();
+			IServiceProxySwComponentType newInstance = element.OwningPackage.Elements.AddNewServiceProxySwComponentType();
 			return AddServiceProxySwComponentType(element, newInstance);
 		}
 		#endregion
@@ -775,7 +774,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created first. It remains in the package even when the delegated add
 			// returns null.
-			IServiceSwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewServiceSwComponentType();
+			IServiceSwComponentType newInstance = element.OwningPackage.Elements.AddNewServiceSwComponentType();
 			return AddServiceSwComponentType(element, newInstance);
 		}
 		#endregion
@@ -806,7 +805,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		{
 			// The type is created first. It remains in the package even when the delegated add
 			// returns null.
-			IComplexDeviceDriverSwComponentType newInstance = ((IARObject)element).OwningPackage.Elements.AddNewComplexDeviceDriverSwComponentType();
+			IComplexDeviceDriverSwComponentType newInstance = element.OwningPackage.Elements.AddNewComplexDeviceDriverSwComponentType();
 			return AddComplexDeviceDriverSwComponentType(element, newInstance);
 		}
 		#endregion
@@ -898,15 +897,13 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 				// The "as" cast gives null when the inner port is not a provide port, so the
 				// target reference is then set to null instead of throwing.
 				delegationConnection.InnerPortIref.SetNewPPortInCompositionInstanceRef().TargetPPortRef.Set(assemblyPortElement as IPPortPrototype);
-				// This direct cast throws InvalidCastException if the outer port does not also
-				// implement IOuterPortRef.
-				delegationConnection.OuterPortRef.Set((DelegationSubtypes.IOuterPortRef)delegationPortElement);
+				delegationConnection.OuterPortRef.Set(delegationPortElement);
 				((IPPortInCompositionInstanceRef)delegationConnection.InnerPortIref.Value).ContextComponentRef.Set(assemblyPortComponent);
 			}
 			else if (delegationPortElement is IRPortPrototype)
 			{
 				delegationConnection.InnerPortIref.SetNewRPortInCompositionInstanceRef().TargetRPortRef.Set(assemblyPortElement as IRPortPrototype);
-				delegationConnection.OuterPortRef.Set((DelegationSubtypes.IOuterPortRef)delegationPortElement);
+				delegationConnection.OuterPortRef.Set(delegationPortElement);
 				((IRPortInCompositionInstanceRef)delegationConnection.InnerPortIref.Value).ContextComponentRef.Set(assemblyPortComponent);
 			}
 			else
