@@ -13,7 +13,7 @@ namespace torneTec.SystemDesk.Entities.Autosar403.AsamHdo.Constraints
     /// </summary>
     /// <param name="owner">Sw data def props owner.</param>
     /// <returns>
-    /// An instance of an <i>ElementCheckResult</i> definig success or failure of the operation.
+    /// An instance of an <i>ElementCheckResult</i> defining success or failure of the operation.
     /// </returns>
     public static ElementCheckResult CreateDefaultDataConstr(IHasSwDataDefProps owner)
     {
@@ -44,7 +44,7 @@ namespace torneTec.SystemDesk.Entities.Autosar403.AsamHdo.Constraints
     /// </summary>
     /// <param name="owner">Sw data def props owner.</param>
     /// <returns>
-    /// An instance of an <i>ElementCheckResult</i> definig success or failure of the operation.
+    /// An instance of an <i>ElementCheckResult</i> defining success or failure of the operation.
     /// </returns>
     public static ElementCheckResult ClearDataConstr(IHasSwDataDefProps owner)
     {

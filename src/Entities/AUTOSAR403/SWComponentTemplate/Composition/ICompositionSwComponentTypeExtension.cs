@@ -836,7 +836,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		/// The references are only set if one port is a provide port and the other a require port. <br/>
 		/// Otherwise the new connector is returned without references; the error must be handled externally.
 		/// </remarks>
-		/// <returns>torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.AssemblySwConnectorSubtypes.IAssemblySwConnector</returns>
+		/// <returns>torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Composition.IAssemblySwConnector</returns>
 		public static IAssemblySwConnector AddNewAssemblyConnection(this ICompositionSwComponentType element,
 			IPortPrototype fromPortElement, IPortPrototype toPortElement,
 			ISwComponentPrototype fromComponent, ISwComponentPrototype toComponent)
@@ -880,7 +880,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Compositio
 		/// <param name="delegationPortElement">The outer port of the connection.</param>
 		/// <param name="assemblyPortElement">The assembly port of the connection.</param>
 		/// <param name="assemblyPortComponent">The component of the <paramref name="assemblyPortElement"/>.</param>
-		/// <returns>torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Components.DelegationSwConnectorSubtypes.IDelegationSwConnector</returns>
+		/// <returns>torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Composition.IDelegationSwConnector</returns>
 		public static IDelegationSwConnector AddNewDelegationConnection(this ICompositionSwComponentType element,
 			IPortPrototype delegationPortElement, IPortPrototype assemblyPortElement, ISwComponentPrototype assemblyPortComponent)
 		{

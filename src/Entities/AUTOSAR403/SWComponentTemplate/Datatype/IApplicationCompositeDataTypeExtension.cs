@@ -12,7 +12,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Datatype
     public static class IApplicationCompositeDataTypeExtension
     {
         /// <summary>
-        /// Checks if a diven ApplicationCompositeDataType is circular defined
+        /// Checks if a given ApplicationCompositeDataType is circular defined
         /// </summary>
         /// <param name="dataType">The ApplicationCompositeDataType to check</param>
         /// <returns>True if the ApplicationCompositeDataType is circular defined otherwise false</returns>
@@ -22,7 +22,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.SWComponentTemplate.Datatype
         }
 
         /// <summary>
-        /// Checks if a diven ApplicationCompositeDataType is circular defined
+        /// Checks if a given ApplicationCompositeDataType is circular defined
         /// </summary>
         /// <param name="dataType">The ApplicationCompositeDataType to check</param>
         /// <returns>Null if the ApplicationCompositeDataType is not circular defined otherwise the element that is circular defined</returns>
