@@ -11,7 +11,7 @@ namespace torneTec.SystemDesk.Entities.AUTOSAR403.CommonStructure.Constants
 
     public static IConstantReference GetCircularDefinedConstant(this IValueSpecification valueSpec)
     {
-      return GetCircularDefinedConstant(valueSpec, new System.Collections.Generic.HashSet<IConstantSpecification>());
+      return GetCircularDefinedConstant(valueSpec, new HashSet<IConstantSpecification>());
     }
 
     /// <summary>
